@@ -122,8 +122,9 @@ public static class Program
 			scene.controller.EnableCollider();
 			Console.WriteLine("all asked; EnableCollider once more arms " + scene.ArmedSlots().Length + " items");
 		}
-		string[] fetched = Directory.GetFiles(Application.persistentDataPath).Except(stored).Select(Path.GetFileName).ToArray();
-		Console.WriteLine("assets fetched into " + Application.persistentDataPath + ": " + string.Join(", ", fetched.DefaultIfEmpty("none")));
+		string[] files = Directory.GetFiles(Application.persistentDataPath);
+		Console.WriteLine("assets fetched: " + string.Join(", ", files.Except(stored).Select(Path.GetFileName).DefaultIfEmpty("none")));
+		Console.WriteLine("files in " + Application.persistentDataPath + ": " + string.Join(", ", files.Select(Path.GetFileName).Order()));
 	}
 
 	private static string Sounds(SoundManager soundManager)

@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine's components: only the members this game calls, behaving as the
 // engine does for them.
-using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -11,16 +10,6 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject { get; internal set; }
-
-		public Transform transform
-		{
-			get { return this.gameObject.transform; }
-		}
-
-		public T GetComponent<T>() where T : Component
-		{
-			return this.gameObject.GetComponent<T>();
-		}
 
 		public T GetComponentInChildren<T>() where T : Component
 		{
@@ -78,11 +67,6 @@ namespace UnityEngine
 			this.x = x;
 			this.y = y;
 			this.z = z;
-		}
-
-		public override string ToString()
-		{
-			return FormattableString.Invariant($"({this.x:0.0}, {this.y:0.0}, {this.z:0.0})");
 		}
 	}
 

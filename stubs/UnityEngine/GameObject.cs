@@ -2,6 +2,7 @@
 // as the engine does for them, so the scripts run outside the editor.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine.SceneManagement;
 
 namespace UnityEngine
@@ -21,7 +22,7 @@ namespace UnityEngine
 			{
 				if (gameObject.activeInHierarchy)
 				{
-					found.AddRange(gameObject.components.FindAll(c => c is T).ConvertAll(c => (T)c));
+					found.AddRange(gameObject.components.OfType<T>());
 				}
 			}
 			return found.ToArray();
