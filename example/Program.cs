@@ -88,7 +88,8 @@ public static class Program
 
 	private static void Play(int level, IEnumerable<string> keysToRepeat)
 	{
-		// The items left to repeat from the last game of the current level, the first at start.
+		// The items left to repeat from the last game of the current level, which is the first
+		// level at start.
 		GeneralSettings.keysToRepeat.AddRange(keysToRepeat);
 		MenuScene scene = MenuScene.Build();
 		EngineHost.RunFrames(menuSeconds);
