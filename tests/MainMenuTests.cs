@@ -18,6 +18,12 @@ public class MainMenuTests : GameTest
 		return scene;
 	}
 
+	// The example's menu command with the same saved progress for the first levels.
+	private static string[] MenuCommand(int levels, string progress = threeStars)
+	{
+		return new[] { "menu" }.Concat(Enumerable.Repeat(progress, levels)).ToArray();
+	}
+
 	private static int BigStarsOn(GameControllerMainMenu menu, int level)
 	{
 		return Enumerable.Range(0, 5).Count(k => menu.mainMenuLevelOneBigStars[level].transform.GetChild(k).gameObject.activeSelf);
@@ -128,7 +134,7 @@ public class MainMenuTests : GameTest
 	[Fact]
 	public void EveryUnlockIsSavedUnderItsLevelsKey()
 	{
-		this.RunExample(new[] { "menu" }.Concat(Enumerable.Repeat(threeStars, 8)).ToArray());
+		this.RunExample(MenuCommand(8));
 		string restart = this.RunExample("menu");
 		Assert.Contains("unlocked levels: 9", restart);
 		Assert.Matches("level 9: .*, open", restart);
@@ -163,8 +169,8 @@ public class MainMenuTests : GameTest
 		MenuScene scene = OpenMenu(Enumerable.Repeat(threeStars, 7).ToArray());
 		Assert.Equal("SHOW_1", PromptShown(scene));
 		Assert.False(scene.gameControllerMenu.menus.settingsSubMenu.activeSelf);
-		Assert.Contains("prompt: character menu SHOW_1", this.RunExample(new[] { "menu" }.Concat(Enumerable.Repeat(threeStars, 7)).ToArray()));
-		Assert.Contains("prompt: character menu SHOW_2", this.RunExample(new[] { "menu" }.Concat(Enumerable.Repeat(threeStars, 8)).ToArray()));
+		Assert.Contains("prompt: character menu SHOW_1", this.RunExample(MenuCommand(7)));
+		Assert.Contains("prompt: character menu SHOW_2", this.RunExample(MenuCommand(8)));
 		// The last level's unlock has no key of its own, so it plays on every start.
 		string[] remindMeLater = new[] { "menu", "--remind-me-later" }.Concat(Enumerable.Repeat(threeStars, 9)).ToArray();
 		Assert.Contains("prompt: rate us", this.RunExample(remindMeLater));
@@ -174,7 +180,7 @@ public class MainMenuTests : GameTest
 	[Fact]
 	public void ThirtyFiveWorldOneStarsShowTheThirdPromptOnce()
 	{
-		string[] fiveStarLevels = new[] { "menu" }.Concat(Enumerable.Repeat("5:5000:1", 7)).ToArray();
+		string[] fiveStarLevels = MenuCommand(7, "5:5000:1");
 		Assert.Contains("prompt: character menu SHOW_3", this.RunExample(fiveStarLevels));
 		Assert.Contains("prompt: none", this.RunExample(fiveStarLevels));
 	}
