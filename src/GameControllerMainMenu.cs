@@ -76,11 +76,11 @@ public class GameControllerMainMenu : MonoBehaviour
 
 	public void SetPointsToNextStars()
 	{
-		// The count is capped at 9 so the loops below stay within the per-level arrays; any stored
-		// value of 10 or more is overwritten here.
-		if (GeneralSettings.numberOfUnlockedLevelInWorldOne >= 10)
+		// The count is capped at the ten levels so the loops below stay within the per-level arrays;
+		// any stored value above 10 is overwritten here.
+		if (GeneralSettings.numberOfUnlockedLevelInWorldOne > 10)
 		{
-			GeneralSettings.numberOfUnlockedLevelInWorldOne = 9;
+			GeneralSettings.numberOfUnlockedLevelInWorldOne = 10;
 		}
 		for (int i = 0; i < GeneralSettings.numberOfUnlockedLevelInWorldOne; i++)
 		{
@@ -244,9 +244,7 @@ public class GameControllerMainMenu : MonoBehaviour
 			}
 			else if (GeneralSettings.starsWonInLevel[i - 1] == 2 && Variables.isLevelUnlocked[i] == 0)
 			{
-				// Unlike UnlockNextLevel, the two-star case here uses a digit replacement instead
-				// of the singular string.
-				this.unlockNextLevelText[i - 1].text = LanguageManager.unlockNextLevel.Replace('3', '1');
+				this.unlockNextLevelText[i - 1].text = LanguageManager.unlockNextLevelSingular;
 			}
 			else if (GeneralSettings.starsWonInLevel[i - 1] >= 3 && Variables.isLevelUnlocked[i] == 0)
 			{
@@ -331,7 +329,7 @@ public class GameControllerMainMenu : MonoBehaviour
 	private void SetPlayerPrefs(int level)
 	{
 		// Level indices map to fixed PlayerPrefs keys; renaming any key loses the unlocks players
-		// have already saved. Indices outside 1 to 8 save only the count.
+		// have already saved. Indices outside 1 to 9 save only the count.
 		switch (level)
 		{
 		case 1:
@@ -372,6 +370,11 @@ public class GameControllerMainMenu : MonoBehaviour
 		case 8:
 		{
 			PlayerPrefs.SetInt("levelFiveTAUnlocked", Variables.isLevelUnlocked[level]);
+			break;
+		}
+		case 9:
+		{
+			PlayerPrefs.SetInt("levelSixUnlocked", Variables.isLevelUnlocked[level]);
 			break;
 		}
 		}

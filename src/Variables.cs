@@ -11,8 +11,7 @@ public static class Variables
 
 	public static bool isLevelImageLoaded;
 
-	// Index 0 is always open; 1 to 8 come back from the keys the main menu saves them under, and
-	// the last level has no key of its own.
+	// Index 0 is always open; the others come back from the keys the main menu saves them under.
 	public static int[] isLevelUnlocked =
 	{
 		1,
@@ -24,7 +23,7 @@ public static class Variables
 		PlayerPrefs.GetInt("levelFourTAUnlocked", 0),
 		PlayerPrefs.GetInt("levelFiveUnlocked", 0),
 		PlayerPrefs.GetInt("levelFiveTAUnlocked", 0),
-		0
+		PlayerPrefs.GetInt("levelSixUnlocked", 0)
 	};
 
 	public static int isCharacterMenuShown1x = PlayerPrefs.GetInt("isCharacterMenuShown1x", 0);

@@ -139,6 +139,11 @@ public class MainMenuTests : GameTest
 		Assert.Contains("unlocked levels: 9", restart);
 		Assert.Matches("level 9: .*, open", restart);
 		Assert.Matches("level 10: .*, locked", restart);
+		this.RunExample(MenuCommand(9));
+		restart = this.RunExample(MenuCommand(9));
+		Assert.Contains("unlocked levels: 10", restart);
+		Assert.Matches("level 10: 0/5, .*\"Points to next star: 1.000\".*, open", restart);
+		Assert.Contains("stats sent: none", restart);
 	}
 
 	[Theory]
@@ -159,7 +164,7 @@ public class MainMenuTests : GameTest
 		GameControllerMainMenu menu = OpenMenu("1:1500:0.3").mainMenu;
 		GeneralSettings.starsWonInLevel[0] = 2;
 		menu.SetUnlockNextLevelText();
-		Assert.Equal("Win 1 more stars to unlock the next level", menu.unlockNextLevelText[0].text);
+		Assert.Equal("Win 1 more star to unlock the next level", menu.unlockNextLevelText[0].text);
 		Assert.Equal("Locked", menu.unlockNextLevelText[1].text);
 	}
 
@@ -171,7 +176,6 @@ public class MainMenuTests : GameTest
 		Assert.False(scene.gameControllerMenu.menus.settingsSubMenu.activeSelf);
 		Assert.Contains("prompt: character menu SHOW_1", this.RunExample(MenuCommand(7)));
 		Assert.Contains("prompt: character menu SHOW_2", this.RunExample(MenuCommand(8)));
-		// The last level's unlock has no key of its own, so it plays on every start.
 		string[] remindMeLater = new[] { "menu", "--remind-me-later" }.Concat(Enumerable.Repeat(threeStars, 9)).ToArray();
 		Assert.Contains("prompt: rate us", this.RunExample(remindMeLater));
 		Assert.Contains("prompt: none", this.RunExample(remindMeLater));
